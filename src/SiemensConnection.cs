@@ -1,13 +1,14 @@
 using SRODL.Events;
 using System;
 using CynoTro.Logger;
+using HandlerDevice;
 
 namespace Siemens
 {
     /// <summary>
     /// Siemens Connection class
     /// </summary>
-    public class SiemensConnection : global::HandlerDevice.Connection
+    public class SiemensConnection : Connection
     {
         /// <summary>
         /// Construtor

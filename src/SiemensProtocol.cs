@@ -13,7 +13,7 @@ namespace Siemens
         /// </summary>
         /// <param name="serialDriver">The Serial Driver</param>
         /// <param name="log">The Log.</param>
-        public SiemensProtocol(HandlerDevice.SerialDriver serialDriver, ISRLog log)
+        public SiemensProtocol(SerialDriver serialDriver, ISRLog log)
             : base(serialDriver, log)
         {
 
