@@ -11,7 +11,7 @@ namespace Siemens
     public class SiemensConnection : Connection
     {
         /// <summary>
-        /// Construtor
+        /// Constructor
         /// </summary>
         public SiemensConnection()
         {
@@ -24,11 +24,11 @@ namespace Siemens
         /// <param name="port">The port.</param>
         /// <param name="baud">The baud.</param>
         /// <param name="timeout">The timeout.</param>
-        /// <param name="cmRcEv">The Command Recieved Event Handler.</param>
+        /// <param name="cmRcEv">The Command Received Event Handler.</param>
         /// <param name="cmSnEv">The Command Sent Event Handler.</param>
         /// <param name="dtSntEv">The Data Sent Event Handler.</param>
         /// <param name="dtRcEv">The Data Receive Event Handler.</param>
-        /// <param name="psRcEv">The Positiob Event Handler.</param>
+        /// <param name="psRcEv">The Position Event Handler.</param>
         /// <returns></returns>
         public override bool InitDeviceData(string port, int baud, int timeout,
             CommandReceivedEventHandler cmRcEv, CommandSentEventHandler cmSnEv,

@@ -9,7 +9,7 @@ namespace Siemens
     class SiemensProtocol : Protocol
     {
         /// <summary>
-        /// Construtor
+        /// Constructor
         /// </summary>
         /// <param name="serialDriver">The Serial Driver</param>
         /// <param name="log">The Log.</param>

@@ -10,7 +10,7 @@ namespace Siemens
     class SiemensSerialDriver : SerialDriver
     {
         /// <summary>
-        /// Construtor
+        /// Constructor
         /// </summary>
         /// <param name="portName">The port name.</param>
         /// <param name="baudrate">The baudrate.</param>
